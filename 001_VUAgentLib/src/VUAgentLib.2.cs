@@ -221,7 +221,7 @@ namespace VUAgentLib {
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComSourceInterfaces("VUAgentLib._IMiteVelObjectEvents\0\0")]
     [ComImport()]
-    public class MiteVelObjectClass : IMiteVelObject, MiteVelObject, _IMiteVelObjectEvents_Event {
+    public partial class MiteVelObjectClass : IMiteVelObject, MiteVelObject, _IMiteVelObjectEvents_Event {
         
         /// <summary>
         /// This out bool has no MarshalAs, so it is marshaled as a 4-byte BOOL, while the boolean

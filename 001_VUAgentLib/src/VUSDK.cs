@@ -12,7 +12,7 @@ namespace VUAgentLib
     [Guid("4EE3B587-5512-4A71-BB81-ADFC0559687B")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("VUAgentLib._IVUAppObjectEvents\0\0")]
-    public class VUAppObjectClass : IVUAppObject, VUAppObject, VUAgentLib._IVUAppObjectEvents_Event
+    public partial class VUAppObjectClass : IVUAppObject, VUAppObject, VUAgentLib._IVUAppObjectEvents_Event
     {
         /// <summary>
         /// VUAppObject.GetSupportWebSiteURL的方法声明

@@ -835,6 +835,30 @@ namespace VUAgentLib
         }
 
         /// <summary>
+        /// Unadvises every sink helper still listed and releases the connection point. Dispose
+        /// runs it through reflection; the cleanup never throws.
+        /// </summary>
+        ~_IVUAXObjectEvents_EventProvider()
+        {
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_IVUAXObjectEvents_SinkHelper sinkhelper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(sinkhelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            m_ConnectionPoint = null;
+            m_aEventSinkHelpers = null;
+        }
+
+        /// <summary>
         /// Dispose is not synchronized, unlike the event accessors.
         /// </summary>
         public void Dispose()
