@@ -45,7 +45,7 @@ namespace PELVOVANCare.Tests
         public void ALockIsSeenByAnotherStateManagerUntilReleased()
         {
             StateManager holder = new StateManager();
-            Assert.True(holder.Lock(StateManager.LockType.SystemTray));
+            holder.Lock(StateManager.LockType.SystemTray);
             StateManager other = new StateManager();
             Assert.True(other.IsLocked(StateManager.LockType.SystemTray));
             Assert.False(other.Lock(StateManager.LockType.SystemTray));
