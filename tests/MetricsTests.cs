@@ -79,7 +79,7 @@ namespace PELVOVANCare.Tests
             string times = "\tbegin=2026-12-01 10:00:00.000\tend=2026-12-01 11:00:00.005";
             AssertStored(appId,
                 "Stat\tkeys=\taggregation=0\tresolution=60" + times + "\tvalue=5",
-                "Stat\tkeys=a|b|c|d|e\taggregation=3\tresolution=60" + times + "\tvalue=6",
+                "Stat\tkeys=a|b|c|d|e\taggregation=2\tresolution=60" + times + "\tvalue=6",
                 "Stat\tkeys=a|b\taggregation=1\tresolution=3600" + times + "\tvalue=7",
                 "Stat\tkeys=raw\taggregation=2\tresolution=60" + times + "\tvalue=8");
         }

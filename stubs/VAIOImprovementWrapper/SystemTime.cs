@@ -28,7 +28,6 @@ namespace VAIOImprovementWrapper
     {
         Sum,
         Average,
-        Minimum,
         Maximum
     }
 }
