@@ -5,8 +5,6 @@ namespace MiteVelToolkit.App
     /// </summary>
     public static class AppCore
     {
-        private static readonly WcfHostRegistry _wcfHosts = new WcfHostRegistry();
-
         /// <summary>
         /// The process the modules run in; set by the start before the modules are initialized.
         /// </summary>
@@ -15,10 +13,7 @@ namespace MiteVelToolkit.App
         /// <summary>
         /// The WCF hosts that the modules opened, by name.
         /// </summary>
-        public static WcfHostRegistry WcfHosts
-        {
-            get { return _wcfHosts; }
-        }
+        public static WcfHostRegistry WcfHosts { get; } = new WcfHostRegistry();
 
         /// <summary>
         /// The locks of the program; created by the tray's start.

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.ComponentModel.Composition.Hosting;
 
 namespace MiteVelToolkit.Plugins
@@ -10,17 +9,15 @@ namespace MiteVelToolkit.Plugins
     {
         /// <summary>
         /// Composes every IModuleInit export of the assemblies in folder and calls Initialize on
-        /// each; returns the modules.
+        /// each.
         /// </summary>
-        public static IEnumerable<IModuleInit> InitializeModules(string folder)
+        public static void InitializeModules(string folder)
         {
             CompositionContainer container = new CompositionContainer(new DirectoryCatalog(folder));
-            IEnumerable<IModuleInit> modules = container.GetExportedValues<IModuleInit>();
-            foreach (IModuleInit module in modules)
+            foreach (IModuleInit module in container.GetExportedValues<IModuleInit>())
             {
                 module.Initialize();
             }
-            return modules;
         }
     }
 }

@@ -12,7 +12,7 @@ namespace MiteVelToolkit.WcfHelper
         /// <summary>
         /// The base address of the agent's services on this machine.
         /// </summary>
-        public const string AgentBaseAddress = "net.tcp://localhost:8731/PELVOVANCare/";
+        private const string AgentBaseAddress = "net.tcp://localhost:8731/PELVOVANCare/";
 
         public AgentWcfHost()
             : base(typeof(TService), new Uri(AgentBaseAddress + typeof(TService).Name))
