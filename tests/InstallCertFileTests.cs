@@ -10,17 +10,20 @@ namespace PELVOVANCare.Tests
     {
         private const string FileName = "Cert for PELVOVAN Care.pfx";
 
-        private static void RunInstallCertFile(string workingFolder, params string[] args)
+        // Returns the exit code that the program set.
+        private static int RunInstallCertFile(string workingFolder, params string[] args)
         {
             string previous = Environment.CurrentDirectory;
             Environment.CurrentDirectory = workingFolder;
             try
             {
                 Assembly.Load("InstallCertFile").EntryPoint.Invoke(null, new object[] { args });
+                return Environment.ExitCode;
             }
             finally
             {
                 Environment.CurrentDirectory = previous;
+                Environment.ExitCode = 0;
             }
         }
 
@@ -45,14 +48,15 @@ namespace PELVOVANCare.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FileName), Path.Combine(folder, FileName));
             string thumbprint = new X509Certificate2(Path.Combine(folder, FileName), "PFX_PASSWORD_PLACEHOLDER").Thumbprint;
 
-            RunInstallCertFile(folder);
+            Assert.Equal(0, RunInstallCertFile(folder));
             Assert.True(IsInstalled(thumbprint));
 
-            // A folder without the file changes nothing, in either form.
-            RunInstallCertFile(TestFolders.Create(), "/remove");
+            // A folder without the file changes nothing and fails, in either form.
+            Assert.Equal(1, RunInstallCertFile(TestFolders.Create(), "/remove"));
+            Assert.Equal(1, RunInstallCertFile(TestFolders.Create()));
             Assert.True(IsInstalled(thumbprint));
 
-            RunInstallCertFile(folder, "/REMOVE");
+            Assert.Equal(0, RunInstallCertFile(folder, "/REMOVE"));
             Assert.False(IsInstalled(thumbprint));
         }
     }

@@ -30,12 +30,16 @@ namespace InstallCertFile
                 var certificate = new X509Certificate2(cerFileName, PASSWORD);
                 var store = new X509Store(StoreName.TrustedPublisher, StoreLocation.LocalMachine);
                 // LocalMachine store needs ReadWrite access, which usually requires running
-                // elevated; without it Open throws and the catch below hides the failure.
+                // elevated; without it Open throws and the catch below reports the failure.
                 store.Open(OpenFlags.ReadWrite);
                 store.Add(certificate);
                 store.Close();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine("Install failed: " + ex.Message);
+                Environment.ExitCode = 1;
+            }
         }
         private static void UninstallCertificate(string cerFileName)
         {
@@ -48,7 +52,11 @@ namespace InstallCertFile
                 store.Remove(certificate);
                 store.Close();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine("Uninstall failed: " + ex.Message);
+                Environment.ExitCode = 1;
+            }
         }
     }
 }

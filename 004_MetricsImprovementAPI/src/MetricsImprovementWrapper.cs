@@ -29,8 +29,8 @@ namespace MetricsImprovementAPI
             try
             {
                 // Opened read-only, so this check does not need write access to HKLM. The key is
-                // not disposed here.
-                RegistryKey rkey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Sony Corporation\VAIO Improvement", false);
+                // disposed when the try block ends, on either path.
+                using RegistryKey rkey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Sony Corporation\VAIO Improvement", false);
                 if (rkey != null)
                 {
                     // If the key exists but CollectData does not, GetValue returns null and

@@ -78,8 +78,12 @@ namespace VCSystemTray
                 VCSystemTrayBootstrapper systemTrayBootstrapper = new VCSystemTrayBootstrapper(e.Args);
                 systemTrayBootstrapper.Run();
             }
-            catch
+            catch (Exception ex)
             {
+                // A failed start is shown and ends the process, which would otherwise run on with
+                // no tray.
+                MessageBox.Show(ex.Message, "PELVOVAN Care", MessageBoxButton.OK, MessageBoxImage.Error);
+                Shutdown(1);
             }
             // Set after Run(), so the process ends when the main window closes.
             ShutdownMode = ShutdownMode.OnMainWindowClose;

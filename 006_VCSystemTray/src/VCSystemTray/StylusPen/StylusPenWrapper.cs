@@ -75,7 +75,7 @@ namespace VCSystemTray.StylusPen
         [DllImport("kernel32.dll", CharSet = CharSet.Auto)]
         private static extern bool FreeLibrary(IntPtr hSSUModule);
 
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32.dll", SetLastError = true)]
         private static extern IntPtr LoadLibrary(string strFileName);
 
         [DllImport("kernel32.dll")]
@@ -310,16 +310,16 @@ namespace VCSystemTray.StylusPen
             dllPath = AppDomain.CurrentDomain.BaseDirectory + "NTrigSensorAPI.dll";
             this.WriteToLog("Library file path: " + dllPath);
             // If the file is missing, _dllModule stays as it was (normally zero), and the zero
-            // check below reports the failure.
+            // check below reports the failure with ERROR_FILE_NOT_FOUND.
+            int error = 2;
             if (!string.IsNullOrEmpty(dllPath) && File.Exists(dllPath))
             {
                 ///Load library by api 
                 _dllModule = LoadLibrary(dllPath);
+                // Read right after LoadLibrary so no other call overwrites the error code before it
+                // is logged.
+                error = Marshal.GetLastWin32Error();
             }
-
-            // Read right after LoadLibrary so no other call overwrites the error code before it is
-            // logged.
-            int error = GetLastError();
 
             if (IntPtr.Zero == this._dllModule)
             {
