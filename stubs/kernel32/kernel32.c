@@ -1,10 +1,9 @@
 /*
- * Stand-in for kernel32.dll on Linux: the four entries that StylusPenWrapper imports, on top of
- * dlopen, dlsym, dlclose and errno. Mono reaches it through the dllmap in VCSystemTray's
- * App.config (see README).
+ * Stand-in for kernel32.dll on Linux: the three entries that StylusPenWrapper calls, on top of
+ * dlopen, dlsym and dlclose. Mono reaches it through the dllmap in VCSystemTray's App.config
+ * (see README).
  */
 #include <dlfcn.h>
-#include <errno.h>
 
 void *LoadLibrary(const char *fileName)
 {
@@ -20,9 +19,4 @@ void *GetProcAddress(void *module, const char *procName)
 int FreeLibrary(void *module)
 {
     return dlclose(module) == 0;
-}
-
-int GetLastError(void)
-{
-    return errno;
 }
